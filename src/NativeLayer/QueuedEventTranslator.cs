@@ -72,6 +72,23 @@ namespace NativeLayer
 		#endregion
 
 		#region CTOR, DTOR
+
+		/// <summary>
+		/// The first instance creates the shared queue, its signal and the thread that serves it.
+		/// Once the count fell to zero and that thread ended, the next instance starts them anew.
+		/// </summary>
+		protected QueuedEventTranslator()
+		{
+			if (m_instanceCount == 0)
+			{
+				m_eventQueuePtr = new List<QueuedEvent>();
+				m_eventToResumeQueueMonitorPtr = new AutoResetEvent(false);
+				m_eventQueueMonitorPtr = new Thread(new ThreadStart(DoMonitoring));
+				m_eventQueueMonitorPtr.IsBackground = true;
+				m_eventQueueMonitorPtr.Start();
+			}
+			m_instanceCount++;
+		}
 		
 		protected abstract void TranslateQueued(object eventArgsPtr);
 		
@@ -86,6 +103,8 @@ namespace NativeLayer
 		/// </summary>
 		private static int m_instanceCount = 0;
 
+		private bool m_isDisposed = false;
+
 		#endregion
 
 		#region Public members
@@ -93,14 +112,16 @@ namespace NativeLayer
 		#region IDisposable Members
 
 		/// <summary>
-		/// Explicit disposal drops this translator's pending events, then lowers the shared count.
+		/// Explicit disposal drops this translator's pending events, then lowers the shared count,
+		/// once: a translator disposed again no longer counts.
 		/// When the count reaches zero, it queues the stop marker and spins until the queue thread
 		/// exits.
 		/// </summary>
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
 		{
-			if (t) // called via myClass.Dispose(). OK to use any private object references.
+			if (t && !m_isDisposed) // called via myClass.Dispose(). OK to use any private object references.
 			{
+				m_isDisposed = true;
 				ClearEventQueue();
 
 				m_instanceCount--;
@@ -232,9 +253,6 @@ namespace NativeLayer
 					System.IDisposable p1 = eventPtr as System.IDisposable;
 					if (p1 != null) p1.Dispose();
 				} // Go to sleep...
-
-				// Clears the signal before the loop waits again.
-				m_eventToResumeQueueMonitorPtr.Reset();
 			} // while (true)
 		}
 

@@ -1,5 +1,6 @@
 using System;
 using RendaVio.SBILBridge.Defs;
+using SBIL;
 using NativeLayer;
 using System.Runtime.InteropServices;
 
@@ -39,6 +40,20 @@ namespace RendaVio.SBILBridge
 		public virtual event AsyncEventHandler AsyncEvent;
 		public virtual event NotificationEventHandler NotificationEvent;
 
+		/// <summary>
+		/// Loads and saves the settings the flags select. NotificationEvent reports the result: a
+		/// Status source, the request as param and an SBILDeviceConfigResult as Param.
+		/// </summary>
+		public unsafe Request LoadConfig(DeviceConfigFlags flags)
+		{
+			return Helpers.TakeRequest(SBILDevice->LoadConfig((int)flags));
+		}
+
+		public unsafe Request SaveConfig(DeviceConfigFlags flags)
+		{
+			return Helpers.TakeRequest(SBILDevice->SaveConfig((int)flags));
+		}
+
 		#endregion
 
 		#region Private Fields
@@ -58,7 +73,11 @@ namespace RendaVio.SBILBridge
 			{
 				// Events reach AsyncEvent through OnSBILEvent on the queue thread. If subscribing
 				// throws, the base is marked disposed before the exception leaves.
+				// Status notifications reach NotificationEvent through OnSBILDeviceEvent.
+				m_sbilEventTranslatorPtr = new SBILEventTranslator(SBILPropSet, 0);
+				m_notificationTranslatorPtr = new SBILEventTranslator(SBILPropSet, SBILDeviceEventFlags.SbilDeviceEventStatus | SBILDeviceEventFlags.SbilDeviceEventQueue);
 				m_sbilEventTranslatorPtr.SBILAsyncEvent += new SBILEventTranslator.SBILAsyncEventHandler(OnSBILEvent);
+				m_notificationTranslatorPtr.SBILAsyncEvent += new SBILEventTranslator.SBILAsyncEventHandler(OnSBILDeviceEvent);
 				fSuccess = true;
 			}
 			finally

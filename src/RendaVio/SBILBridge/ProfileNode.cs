@@ -1,6 +1,7 @@
 using System.Runtime.InteropServices;
 
 using RendaVio.SBILBridge.Defs;
+using SBIL;
 using NativeLayer;
 
 namespace RendaVio.SBILBridge

@@ -1,6 +1,7 @@
 using NativeLayer;
 
 using RendaVio.SBILBridge.Defs;
+using SBIL;
 
 using System.Runtime.InteropServices;
 

@@ -68,6 +68,9 @@ namespace RendaVio.SBILBridge {
             : base(((global::SBIL.ISMPropSet*)(sbilRenderPtr))) {
             bool wasExceptionThrown = true;
             try {
+                m_sbilEventTranslatorPtr = new RendaVio.SBILBridge.SBILEventTranslator(SBILPropSet, 0);
+                m_rendererEventTranslatorPtr = new RendaVio.SBILBridge.RendererEventTranslator(SBILRender);
+
                 // Hook up evnets.
                 m_sbilEventTranslatorPtr.SBILAsyncEvent +=
                     new RendaVio.SBILBridge.SBILEventTranslator.SBILAsyncEventHandler(this.OnSBILEvent);
@@ -101,6 +104,13 @@ namespace RendaVio.SBILBridge {
 
         public RendaVio.SBILBridge.Request Start() {
             return this.Start(Render.StartOptions.None);
+        }
+
+        /// <summary>
+        /// Starts rendering; RenderEvent, VideoSampleEvent and AudioSampleEvent report what comes.
+        /// </summary>
+        public unsafe RendaVio.SBILBridge.Request Start(Render.StartOptions options) {
+            return global::RendaVio.SBILBridge.Helpers.TakeRequest(SBILRender->Start((int)options));
         }
 
         /// <summary>
@@ -322,6 +332,7 @@ namespace RendaVio.SBILBridge {
             : base(((global::SBIL.ISMPropSet*)(sbilStreamPtr))) {
             bool wasExceptionThrown = true;
             try {
+                m_sbilEventTranslatorPtr = new RendaVio.SBILBridge.SBILEventTranslator(SBILPropSet, 0);
                 m_sbilEventTranslatorPtr.SBILAsyncEvent +=
                     new RendaVio.SBILBridge.SBILEventTranslator.SBILAsyncEventHandler(this.OnSBILEvent);
                 wasExceptionThrown = false;
@@ -407,6 +418,7 @@ namespace RendaVio.SBILBridge {
             : base(((global::SBIL.ISMPropSet*)(sbilPtr))) {
             bool wasExceptionThrown = true;
             try {
+                m_sbilEventTranslatorPtr = new RendaVio.SBILBridge.SBILEventTranslator(SBILPropSet, 0);
                 m_sbilEventTranslatorPtr.SBILAsyncEvent +=
                     new RendaVio.SBILBridge.SBILEventTranslator.SBILAsyncEventHandler(this.OnSBILEvent);
                 wasExceptionThrown = false;
@@ -415,6 +427,18 @@ namespace RendaVio.SBILBridge {
                     base.Dispose(true);
                 }
             }
+        }
+
+        /// <summary>
+        /// Initializes the SBIL library with the settings node and wraps its core. Disposing the
+        /// core uninitializes the library.
+        /// </summary>
+        public static unsafe global::RendaVio.SBILBridge.Core Initialize(global::RendaVio.SBILBridge.ProfileNode settings) {
+            global::SBIL.ISBIL* sbilPtr = null;
+            global::RendaVio.SBILBridge.Module1.SBILInitialize(settings.SBILProfileNode, &sbilPtr);
+            global::RendaVio.SBILBridge.Core core = new global::RendaVio.SBILBridge.Core(sbilPtr);
+            ((global::IUnknown*)(sbilPtr))->Release();
+            return core;
         }
 
         /// <summary>
@@ -496,7 +520,7 @@ namespace RendaVio.SBILBridge {
 /// depend on this size.
 /// </summary>
 [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)]
-public struct CSMValue {
+public partial struct CSMValue {
     /// <summary>
     /// Copies the words at offsets 0, 8 and 12 directly. The data word at offset 4 is not copied
     /// raw: it is zeroed first and then set through CSMValue_SetData, so the target's data slot is
@@ -664,8 +688,7 @@ namespace RendaVio.SBILBridge {
 
             public global::RendaVio.SBILBridge.TunerChannel.DigitalProgramInfo.AudioTrackInfo AudioInformation {
                 get {
-                    global::RendaVio.SBILBridge.TunerChannel.DigitalProgramInfo.AudioTrackInfo audioTrackInfo = null;
-                    return audioTrackInfo;
+                    return _audioTrackInfoPtr;
                 }
             }
 
@@ -869,6 +892,7 @@ namespace RendaVio.SBILBridge {
             : base(((global::SBIL.ISMPropSet*)(interfacePtr))) {
             bool wasExceptionThrown = true;
             try {
+                m_sbilEventTranslatorPtr = new RendaVio.SBILBridge.SBILEventTranslator(SBILPropSet, 0);
                 m_sbilEventTranslatorPtr.SBILAsyncEvent +=
                     new RendaVio.SBILBridge.SBILEventTranslator.SBILAsyncEventHandler(this.OnSBILEvent);
                 wasExceptionThrown = false;
@@ -883,6 +907,18 @@ namespace RendaVio.SBILBridge {
             if (m_sbilEventTranslatorPtr != null) {
                 m_sbilEventTranslatorPtr.Dispose();
             }
+        }
+
+        /// <summary>
+        /// Loads and saves the settings the flags select; AsyncEvent reports SbilEventInputCfgLoaded
+        /// or SbilEventInputCfgSaved with the request.
+        /// </summary>
+        public unsafe global::RendaVio.SBILBridge.Request LoadConfig(global::RendaVio.SBILBridge.InputConfigFlags flags) {
+            return global::RendaVio.SBILBridge.Helpers.TakeRequest(SBILInput->LoadConfig((int)flags));
+        }
+
+        public unsafe global::RendaVio.SBILBridge.Request SaveConfig(global::RendaVio.SBILBridge.InputConfigFlags flags) {
+            return global::RendaVio.SBILBridge.Helpers.TakeRequest(SBILInput->SaveConfig((int)flags));
         }
 
         public virtual event global::RendaVio.SBILBridge.AsyncEventHandler AsyncEvent {
@@ -1033,20 +1069,20 @@ namespace RendaVio.SBILBridge {
         /// Tries the property-set factory first and uses the other factory only when that returns
         /// null. The result can still be null when neither produces an object.
         /// </summary>
-        public static unsafe global::RendaVio.SBILBridge.NativeLayer.Interface CreateObject(global::IUnknown* interfacePtr) {
-            global::RendaVio.SBILBridge.NativeLayer.Interface factory = null;
+        public static unsafe global::NativeLayer.Interface CreateObject(global::IUnknown* interfacePtr) {
+            global::NativeLayer.Interface factory = null;
             factory = CreatePropSetBasedObject(interfacePtr);
 
             if ((factory == null)) {
                 factory = CreateNonPropSetBasedObject(interfacePtr);
             }
 
-            global::RendaVio.SBILBridge.NativeLayer.Interface result = factory;
+            global::NativeLayer.Interface result = factory;
             return result;
         }
 
-        private static unsafe global::RendaVio.SBILBridge.NativeLayer.Interface CreateNonPropSetBasedObject(global::IUnknown* interfacePtr) {
-            global::RendaVio.SBILBridge.NativeLayer.Interface wiseObject = null;
+        private static unsafe global::NativeLayer.Interface CreateNonPropSetBasedObject(global::IUnknown* interfacePtr) {
+            global::NativeLayer.Interface wiseObject = null;
             return wiseObject;
         }
     }

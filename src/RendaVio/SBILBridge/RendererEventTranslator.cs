@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using NativeLayer;
 using RendaVio.SBILBridge.Defs;
+using SBIL;
 
  
 namespace RendaVio.SBILBridge

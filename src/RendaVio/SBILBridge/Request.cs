@@ -1,4 +1,5 @@
 using RendaVio.SBILBridge.Defs;
+using SBIL;
 using NativeLayer;
 using System.Runtime.InteropServices;
 

@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using RendaVio.SBILBridge.Defs;
+using SBIL;
 
 using NativeLayer;
 

@@ -1,6 +1,7 @@
 namespace RendaVio.SBILBridge
 {
 	using RendaVio.SBILBridge.Defs;
+	using SBIL;
 	using System.Runtime.InteropServices;
 	using NativeLayer;
 

@@ -25,6 +25,23 @@ namespace RendaVio.SBILBridge
 
 		#endregion
 
+		#region Constructor(s)
+
+		/// <summary>
+		/// Takes the frame's size and depth from the bitmap header. The pixels stay where the
+		/// native sample holds them.
+		/// </summary>
+		unsafe internal VideoSampleData(tagBITMAPINFOHEADER* headerPtr, byte* dataPtr, uint dataSize)
+		{
+			m_width = headerPtr->biWidth;
+			m_height = headerPtr->biHeight;
+			m_bitsPerPixel = headerPtr->biBitCount;
+			m_pixelsPtr = (IntPtr)dataPtr;
+			m_pixelDataSize = (int)dataSize;
+		}
+
+		#endregion
+
 		#region Destructor
 
 		/// <summary>
