@@ -189,7 +189,6 @@ namespace SBIL
 
 			public struct tagDigitalAudioTrackInfo
 			{
-				public int trackCount;
 			}
 		}
 	}

@@ -14,6 +14,7 @@ namespace RendaVio.SBILBridge.Tests
 			{
 				Assert.Equal((uint)SBILEventCode.SbilEventDeviceConnect, session.Connected.Code);
 				Assert.IsType<Device>(session.Connected.Source);
+				Assert.Null(session.Connected.ParamObject);
 			}
 		}
 
