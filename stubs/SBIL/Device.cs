@@ -40,6 +40,7 @@ namespace SBIL
 		private const int SbilEventError = 1;
 		private const int SbilEventInputChanged = 20;
 		private const int SbilEventStreamStarted = 10;
+		private const int SbilEventStreamStopped = 13;
 		private const int SbilCtxSbGetConfig = 22;
 		private const int SbilCtxSbSetConfig = 23;
 		private const int SbilSbcfgMaskReadOnly = 0x07000000;
@@ -89,6 +90,14 @@ namespace SBIL
 		internal void StartStream()
 		{
 			Notify(false, SbilEventStreamStarted, Stream, Render, 0);
+		}
+
+		/// <summary>
+		/// The stream's own sinks hear that it stopped.
+		/// </summary>
+		internal void StopStream()
+		{
+			Stream.Notify(false, SbilEventStreamStopped, Stream, null, 0);
 		}
 
 		protected override void OnFinalRelease()

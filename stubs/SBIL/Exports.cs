@@ -84,8 +84,6 @@ namespace SBIL
 	/// </summary>
 	public static class DevicePanel
 	{
-		private const int SbilEventStreamStopped = 13;
-
 		/// <summary>The core's sinks hear SbilEventDeviceConnect, source = the device.</summary>
 		public static void Connect()
 		{
@@ -110,8 +108,7 @@ namespace SBIL
 		/// <summary>The stream's sinks hear SbilEventStreamStopped.</summary>
 		public static void StopStream()
 		{
-			SdkObject stream = Exports.Core.Device.Stream;
-			stream.Notify(false, SbilEventStreamStopped, stream, null, 0);
+			Exports.Core.Device.StopStream();
 		}
 	}
 }
