@@ -235,6 +235,11 @@ namespace NativeLayer
 				while (m_eventQueuePtr.Count != 0)
 				{
 					Monitor.Enter(SyncRoot);
+					if (m_eventQueuePtr.Count == 0) // another translator's Dispose cleared it since the count was read
+					{
+						Monitor.Exit(SyncRoot);
+						break;
+					}
 					eventPtr = m_eventQueuePtr[0];
 					m_eventQueuePtr.RemoveAt(0);
 					Monitor.Exit(SyncRoot);

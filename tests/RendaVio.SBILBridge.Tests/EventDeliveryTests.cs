@@ -58,6 +58,55 @@ namespace RendaVio.SBILBridge.Tests
 			}
 		}
 
+		private sealed class GatedTranslator : QueuedEventTranslator
+		{
+			public readonly ManualResetEventSlim Running = new ManualResetEventSlim(), Release = new ManualResetEventSlim();
+
+			protected override void TranslateQueued(object eventArgs)
+			{
+				Running.Set();
+				Release.Wait();
+			}
+		}
+
+		private sealed class GatedArgs : System.IDisposable
+		{
+			public readonly ManualResetEventSlim Disposing = new ManualResetEventSlim(), Release = new ManualResetEventSlim();
+
+			public void Dispose()
+			{
+				Disposing.Set();
+				Release.Wait();
+			}
+		}
+
+		[Fact]
+		public void ATranslatorDisposedWhileTheQueueThreadWaitsForTheLock_LeavesTheQueueThreadDelivering()
+		{
+			GatedTranslator busy = new GatedTranslator();
+			GatedTranslator disposed = new GatedTranslator();
+			GatedArgs args = new GatedArgs();
+			busy.Translate(1);
+			Assert.True(busy.Running.Wait(10000));
+			disposed.Translate(args);
+			disposed.Translate(2);
+			Thread disposing = new Thread(disposed.Dispose);
+			disposing.Start();
+			Assert.True(args.Disposing.Wait(10000));
+
+			// The queue thread counts one event left and waits for the lock that Dispose holds.
+			long contentions = Monitor.LockContentionCount;
+			busy.Running.Reset();
+			busy.Release.Set();
+			Assert.True(SpinWait.SpinUntil(() => Monitor.LockContentionCount > contentions, 10000));
+			args.Release.Set();
+			disposing.Join();
+
+			busy.Translate(3);
+			Assert.True(busy.Running.Wait(10000));
+			busy.Dispose();
+		}
+
 		[Fact]
 		public void AfterEveryTranslatorIsDisposed_ANewQueueThreadDelivers()
 		{

@@ -48,13 +48,16 @@ namespace RendaVio.SBILBridge.Tests
 		}
 
 		[Fact]
-		public void RangedProperty_ReportsRange_AndANumberAsNameWhereTheIdHasNone()
+		public void RangedProperty_ReportsRange_KeepsItsValue_AndANumberAsNameWhereTheIdHasNone()
 		{
 			std.PropertyInfoRef infoRef = new std.PropertyInfoRef { infoPtr = NewInfo(9, -5, 250, null, 0) };
-			std.ValueInfoRef valueRef = new std.ValueInfoRef { valuePtr = NewValue(CSMValue.Type.VVT_I4) };
+			CSMValue* value = NewValue(CSMValue.Type.VVT_I4);
+			value->u.iValue = 37;
+			std.ValueInfoRef valueRef = new std.ValueInfoRef { valuePtr = value };
 
 			using (RangedProperty property = new RangedProperty(null, (SBILProperty)4321, &infoRef, &valueRef))
 			{
+				Assert.Equal(37, value->u.iValue);
 				Assert.Equal(-5, property.MinRange);
 				Assert.Equal(250, property.MaxRange);
 				Assert.True(property.IsModified && property.IsAutoRefresh);

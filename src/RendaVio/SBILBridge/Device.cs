@@ -133,14 +133,16 @@ namespace RendaVio.SBILBridge
 		/// </summary>
 		void OnSBILEvent(SBILEventArgs eventArgsPtr)
 		{
-			if (AsyncEvent != null)
-				AsyncEvent(eventArgsPtr);
+			AsyncEventHandler handler = AsyncEvent;
+			if (handler != null)
+				handler(eventArgsPtr);
 		}
 
 		void OnSBILDeviceEvent(SBILEventArgs eventArgsPtr)
 		{
-			if (NotificationEvent != null)
-				NotificationEvent(eventArgsPtr);
+			NotificationEventHandler handler = NotificationEvent;
+			if (handler != null)
+				handler(eventArgsPtr);
 		}
 		#endregion
 

@@ -46,8 +46,6 @@ namespace RendaVio.SBILBridge
 
 			try
 			{
-				// Zeroes the integer member of the value union before the object is handed out.
-				m_sbilValuePtr->u.iValue = 0;
 				fSuccess = true;   // construction succeeded
 			}
 			finally
