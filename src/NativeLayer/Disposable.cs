@@ -32,11 +32,11 @@ namespace NativeLayer
 		/// True only marks the object disposed. False calls the public Dispose, and only while the
 		/// object is not yet marked.
 		/// </summary>
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// called via myClass.Dispose(). 
 			// OK to use any private object references.
-			if (t)
+			if (disposing)
 			{
 				MarkAsDisposed();
 			}

@@ -64,18 +64,18 @@ namespace NativeLayer
 		/// Managed cleanup runs only on explicit disposal. The base call in finally still runs if
 		/// that cleanup throws.
 		/// </summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			try
 			{
-				if (t)
+				if (disposing)
 				{
 					DisposeManaged();
 				}
 			}
 			finally
 			{
-				base.Dispose(t);
+				base.Dispose(disposing);
 			}
 		}
 

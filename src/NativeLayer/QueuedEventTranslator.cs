@@ -46,11 +46,11 @@ namespace NativeLayer
 				get { return m_eventArgsPtr; }
 			}
 
-			protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+			protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 			{
 				// called via myClass.Dispose().
 				// OK to use any private object references.
-				if (t)
+				if (disposing)
 				{
 					IDisposable p = m_eventArgsPtr as IDisposable;
 					if (p != null)
@@ -117,9 +117,9 @@ namespace NativeLayer
 		/// When the count reaches zero, it queues the stop marker and spins until the queue thread
 		/// exits.
 		/// </summary>
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (t && !m_isDisposed) // called via myClass.Dispose(). OK to use any private object references.
+			if (disposing && !m_isDisposed) // called via myClass.Dispose(). OK to use any private object references.
 			{
 				m_isDisposed = true;
 				ClearEventQueue();

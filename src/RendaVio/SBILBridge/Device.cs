@@ -92,11 +92,11 @@ namespace RendaVio.SBILBridge
 		/// Both translators are disposed before the base releases the native device. Each disposal
 		/// lowers the shared translator count.
 		/// </summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			try
 			{
-				if (t)
+				if (disposing)
 				{
 					// This is called via Dispose()
 					if (m_sbilEventTranslatorPtr != null) m_sbilEventTranslatorPtr.Dispose();
@@ -110,7 +110,7 @@ namespace RendaVio.SBILBridge
 
 			finally
 			{
-				base.Dispose(t);
+				base.Dispose(disposing);
 			}
 		}
 

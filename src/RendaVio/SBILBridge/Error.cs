@@ -25,11 +25,11 @@ namespace RendaVio.SBILBridge
 
 		#region Destructor
 
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			try
 			{
-				if (t)
+				if (disposing)
 				{
 					// This is called via Dispose()
 				}
@@ -41,7 +41,7 @@ namespace RendaVio.SBILBridge
 
 			finally
 			{
-				base.Dispose(t);
+				base.Dispose(disposing);
 			}
 		}
 

@@ -150,18 +150,18 @@ namespace RendaVio.SBILBridge
 		/// <summary>
 		/// Managed cleanup runs only on explicit disposal. The base call still runs in finally.
 		/// </summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			try
 			{
-				if (t)
+				if (disposing)
 				{
 					DisposeManaged();
 				}
 			}
 			finally
 			{
-				base.Dispose(t);
+				base.Dispose(disposing);
 			}
 		}
 

@@ -50,11 +50,11 @@ namespace RendaVio.SBILBridge
 		/// Explicit disposal cleans managed parts first. The base then drops queued events and
 		/// lowers the shared count.
 		/// </summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			try
 			{
-				if (t)
+				if (disposing)
 				{
 					// This is called via Dispose()
 					DisposeManaged();
@@ -67,7 +67,7 @@ namespace RendaVio.SBILBridge
 
 			finally
 			{
-				base.Dispose(t);
+				base.Dispose(disposing);
 			}
 		}
 		#endregion

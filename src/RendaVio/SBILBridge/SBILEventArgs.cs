@@ -61,11 +61,11 @@ namespace RendaVio.SBILBridge
 		/// <summary>
 		/// Explicit disposal frees the native args. The finalizer path does nothing here.
 		/// </summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			try
 			{
-				if (t)
+				if (disposing)
 				{
 					// This is called via Dispose()
 					DisposeManaged();
@@ -78,7 +78,7 @@ namespace RendaVio.SBILBridge
 
 			finally
 			{
-				base.Dispose(t);
+				base.Dispose(disposing);
 			}
 		}
 

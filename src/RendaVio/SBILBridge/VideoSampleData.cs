@@ -47,11 +47,11 @@ namespace RendaVio.SBILBridge
 		/// <summary>
 		/// Disposal does not free the memory behind Pixels.
 		/// </summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			try
 			{
-				if (t)
+				if (disposing)
 				{
 					// This is called via Dispose()
 				}
@@ -63,7 +63,7 @@ namespace RendaVio.SBILBridge
 
 			finally
 			{
-				base.Dispose(t);
+				base.Dispose(disposing);
 			}
 		}
 		#endregion
