@@ -136,11 +136,10 @@ namespace RendaVio.SBILBridge {
         /// forwarder here.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_RenderEvent(global::RendaVio.SBILBridge.Render.EventID value0, global::RendaVio.SBILBridge.Error value1) {
-            global::RendaVio.SBILBridge.Render.RenderEventHandler handler = null;
-            handler = RenderEventSub;
+        protected void raise_RenderEvent(global::RendaVio.SBILBridge.Render.EventID eventID, global::RendaVio.SBILBridge.Error errorPtr) {
+            global::RendaVio.SBILBridge.Render.RenderEventHandler handler = RenderEventSub;
             if ((handler != null)) {
-                handler(value0, value1);
+                handler(eventID, errorPtr);
             }
         }
 
@@ -157,11 +156,10 @@ namespace RendaVio.SBILBridge {
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_VideoSampleEvent(global::RendaVio.SBILBridge.VideoSampleData value0) {
-            global::RendaVio.SBILBridge.Render.VideoSampleEventHandler handler = null;
-            handler = VideoSampleEventSub;
+        protected void raise_VideoSampleEvent(global::RendaVio.SBILBridge.VideoSampleData videoSamplePtr) {
+            global::RendaVio.SBILBridge.Render.VideoSampleEventHandler handler = VideoSampleEventSub;
             if ((handler != null)) {
-                handler(value0);
+                handler(videoSamplePtr);
             }
         }
 
@@ -179,8 +177,7 @@ namespace RendaVio.SBILBridge {
 
         [System.Runtime.CompilerServices.SpecialName]
         protected void raise_AudioSampleEvent() {
-            global::RendaVio.SBILBridge.Render.AudioSampleEventHandler handler = null;
-            handler = AudioSampleEventSub;
+            global::RendaVio.SBILBridge.Render.AudioSampleEventHandler handler = AudioSampleEventSub;
             if ((handler != null)) {
                 handler();
             }
@@ -199,11 +196,10 @@ namespace RendaVio.SBILBridge {
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_AsyncEvent(global::RendaVio.SBILBridge.SBILEventArgs value0) {
-            global::RendaVio.SBILBridge.AsyncEventHandler handler = null;
-            handler = AsyncEventSub;
+        protected virtual void raise_AsyncEvent(global::RendaVio.SBILBridge.SBILEventArgs eventArgsPtr) {
+            global::RendaVio.SBILBridge.AsyncEventHandler handler = AsyncEventSub;
             if ((handler != null)) {
-                handler(value0);
+                handler(eventArgsPtr);
             }
         }
 
@@ -225,10 +221,6 @@ namespace RendaVio.SBILBridge {
             global::RendaVio.SBILBridge.VideoSampleData videoSampleData = null;
             global::RendaVio.SBILBridge.RendererEventArgs rendererEventArgsPtr = null;
             global::RendaVio.SBILBridge.Error errorPtr = null;
-
-            audioSampleEventHandler = null;
-            videoSampleEventHandler = null;
-            renderEventHandler = null;
 
             if ((argumentsType == typeof(global::RendaVio.SBILBridge.VideoSampleEventArgs))) {
                 // A frame is taken out of the event args only while not stopped. Otherwise the
@@ -366,11 +358,10 @@ namespace RendaVio.SBILBridge {
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_AsyncEvent(global::RendaVio.SBILBridge.SBILEventArgs value0) {
-            global::RendaVio.SBILBridge.AsyncEventHandler handler = null;
-            handler = AsyncEventSub;
+        protected virtual void raise_AsyncEvent(global::RendaVio.SBILBridge.SBILEventArgs eventArgsPtr) {
+            global::RendaVio.SBILBridge.AsyncEventHandler handler = AsyncEventSub;
             if ((handler != null)) {
-                handler(value0);
+                handler(eventArgsPtr);
             }
         }
 
@@ -381,8 +372,7 @@ namespace RendaVio.SBILBridge {
         }
 
         private void OnSBILEvent(global::RendaVio.SBILBridge.SBILEventArgs eventArgsPtr) {
-            global::RendaVio.SBILBridge.AsyncEventHandler handler = null;
-            handler = AsyncEventSub;
+            global::RendaVio.SBILBridge.AsyncEventHandler handler = AsyncEventSub;
 
             if ((handler != null)) {
                 handler(eventArgsPtr);
@@ -471,12 +461,11 @@ namespace RendaVio.SBILBridge {
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_AsyncEvent(global::RendaVio.SBILBridge.SBILEventArgs value0) {
-            global::RendaVio.SBILBridge.AsyncEventHandler handler = null;
-            handler = AsyncEventSub;
+        protected virtual void raise_AsyncEvent(global::RendaVio.SBILBridge.SBILEventArgs eventArgsPtr) {
+            global::RendaVio.SBILBridge.AsyncEventHandler handler = AsyncEventSub;
 
             if ((handler != null)) {
-                handler(value0);
+                handler(eventArgsPtr);
             }
         }
 
@@ -934,12 +923,11 @@ namespace RendaVio.SBILBridge {
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_AsyncEvent(global::RendaVio.SBILBridge.SBILEventArgs value0) {
-            global::RendaVio.SBILBridge.AsyncEventHandler handler = null;
-            handler = AsyncEventSub;
+        protected virtual void raise_AsyncEvent(global::RendaVio.SBILBridge.SBILEventArgs eventArgsPtr) {
+            global::RendaVio.SBILBridge.AsyncEventHandler handler = AsyncEventSub;
 
             if ((handler != null)) {
-                handler(value0);
+                handler(eventArgsPtr);
             }
         }
 
@@ -950,8 +938,7 @@ namespace RendaVio.SBILBridge {
         }
 
         private void OnSBILEvent(global::RendaVio.SBILBridge.SBILEventArgs eventArgsPtr) {
-            global::RendaVio.SBILBridge.AsyncEventHandler handler = null;
-            handler = AsyncEventSub;
+            global::RendaVio.SBILBridge.AsyncEventHandler handler = AsyncEventSub;
 
             if ((handler != null)) {
                 handler(eventArgsPtr);
