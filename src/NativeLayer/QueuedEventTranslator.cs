@@ -188,8 +188,7 @@ namespace NativeLayer
 		{
 			get
 			{
-				int iCount = m_eventQueuePtr.Count;
-				return iCount;
+				return m_eventQueuePtr.Count;
 			}
 		}
 

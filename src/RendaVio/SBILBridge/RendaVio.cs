@@ -689,16 +689,9 @@ namespace RendaVio.SBILBridge {
             internal unsafe DigitalProgramInfo(global::SBIL.ISBTunerChannel.tagDigitalProgramInfo* sbilInfo) {
                 _programNumber = *((int*)(sbilInfo));
                 _programNamePtr = global::System.Runtime.InteropServices.Marshal.PtrToStringUni(((global::System.IntPtr)((((byte*)(sbilInfo)) + 4))));
-                bool isEncrypted;
                 // Only bit 0x2 of the flag word is tested for encryption; every other bit is
                 // ignored.
-                if (((*((int*)(((byte*)(sbilInfo)) + 68)) & 2) != 0)) {
-                    isEncrypted = true;
-                } else {
-                    isEncrypted = false;
-                }
-
-                _isEncrypted = isEncrypted;
+                _isEncrypted = ((*((int*)(((byte*)(sbilInfo)) + 68)) & 2) != 0);
                 _audioTrackInfoPtr = new global::RendaVio.SBILBridge.TunerChannel.DigitalProgramInfo.AudioTrackInfo((((SBIL.ISBTunerChannel.tagDigitalProgramInfo.tagDigitalAudioTrackInfo*)((((byte*)(sbilInfo)) + 72)))));
             }
 
@@ -968,8 +961,7 @@ namespace RendaVio.SBILBridge {
         /// Passes null to the overload that takes an argument.
         /// </summary>
         public static global::RendaVio.SBILBridge.ProfileNode GetDefaultSettingsNode() {
-            global::RendaVio.SBILBridge.ProfileNode RetVal = GetDefaultSettingsNode(null);
-            return RetVal;
+            return GetDefaultSettingsNode(null);
         }
 
         /// <summary>
@@ -978,24 +970,18 @@ namespace RendaVio.SBILBridge {
         /// code page.
         /// </summary>
         public static unsafe string DbgStatusCodeA(int code) {
-            string result;
             sbyte* statusText = global::RendaVio.SBILBridge.Module1.SBILDbgStatusCodeA(((uint)(code)));
-            result = new string(statusText);
-            return result;
+            return new string(statusText);
         }
 
         public static unsafe string DbgOperationCodeA(int code) {
-            string result;
             sbyte* operationText = global::RendaVio.SBILBridge.Module1.SBILDbgOperationCodeA(((uint)(code)));
-            result = new string(operationText);
-            return result;
+            return new string(operationText);
         }
 
         public static unsafe string DbgEventCodeA(int code) {
-            string result;
             sbyte* eventText = global::RendaVio.SBILBridge.Module1.SBILDbgEventCodeA(((uint)(code)));
-            result = new string(eventText);
-            return result;
+            return new string(eventText);
         }
     }
 }
@@ -1015,21 +1001,17 @@ namespace RendaVio.SBILBridge {
 
         public unsafe int EnumCount {
             get {
-                int enumCount;
                 // Reads the enum count as an int at offset 12 of the native value info.
-                enumCount = *((int*)(((byte*)(m_sbilValueInfoPtr)) + 12));
-                return enumCount;
+                return *((int*)(((byte*)(m_sbilValueInfoPtr)) + 12));
             }
         }
 
         [System.Runtime.CompilerServices.IndexerName("EnumIndex")]
         public unsafe int this[int index] {
             get {
-                int result;
                 // The index is passed through as given, and this wrapper checks no bounds against
                 // EnumCount.
-                result = global::RendaVio.SBILBridge.Module1.CSMValue_GetNativeAtEnumIndex(((CSMValue*)(m_sbilValueInfoPtr)), index);
-                return result;
+                return global::RendaVio.SBILBridge.Module1.CSMValue_GetNativeAtEnumIndex(((CSMValue*)(m_sbilValueInfoPtr)), index);
             }
         }
 
@@ -1057,20 +1039,18 @@ namespace RendaVio.SBILBridge {
         /// null. The result can still be null when neither produces an object.
         /// </summary>
         public static unsafe global::NativeLayer.Interface CreateObject(global::IUnknown* interfacePtr) {
-            global::NativeLayer.Interface factory = null;
-            factory = CreatePropSetBasedObject(interfacePtr);
+            global::NativeLayer.Interface createdObject = CreatePropSetBasedObject(interfacePtr);
 
-            if ((factory == null)) {
-                factory = CreateNonPropSetBasedObject(interfacePtr);
+            if ((createdObject == null)) {
+                createdObject = CreateNonPropSetBasedObject(interfacePtr);
             }
 
-            global::NativeLayer.Interface result = factory;
-            return result;
+            return createdObject;
         }
 
         private static unsafe global::NativeLayer.Interface CreateNonPropSetBasedObject(global::IUnknown* interfacePtr) {
-            global::NativeLayer.Interface wiseObject = null;
-            return wiseObject;
+            global::NativeLayer.Interface createdObject = null;
+            return createdObject;
         }
     }
 }
@@ -1090,18 +1070,14 @@ namespace RendaVio.SBILBridge {
 
         public unsafe int MinRange {
             get {
-                int minRange;
                 // The minimum and maximum are ints at offsets 4 and 8 of the native value info.
-                minRange = *((int*)(((byte*)(m_sbilValueInfoPtr)) + 4));
-                return minRange;
+                return *((int*)(((byte*)(m_sbilValueInfoPtr)) + 4));
             }
         }
 
         public unsafe int MaxRange {
             get {
-                int maxRange;
-                maxRange = *((int*)(((byte*)(m_sbilValueInfoPtr)) + 8));
-                return maxRange;
+                return *((int*)(((byte*)(m_sbilValueInfoPtr)) + 8));
             }
         }
 
@@ -1130,37 +1106,25 @@ namespace RendaVio.SBILBridge {
         /// negative.
         /// </summary>
         public static int Pack(byte major, byte minor, short build) {
-            int result;
             int packed = (((((int)(major)) & 255) << 24) | ((((int)(minor)) & 255) << 16));
             // The mask keeps a negative build inside the low 16 bits, so it cannot overwrite major
             // and minor.
-            packed = (packed | (((int)(build)) & 65535));
-            result = packed;
-            return result;
+            return (packed | (((int)(build)) & 65535));
         }
 
         public static byte UnpackMajor(int version) {
-            byte result;
             // Shifts as uint so a negative packed value does not sign-extend into the result.
-            byte major = ((byte)((((uint)(version)) >> 24) & 255));
-            result = major;
-            return result;
+            return ((byte)((((uint)(version)) >> 24) & 255));
         }
 
         public static byte UnpackMinor(int version) {
-            byte result;
-            byte minor = ((byte)((((uint)(version)) >> 16) & 255));
-            result = minor;
-            return result;
+            return ((byte)((((uint)(version)) >> 16) & 255));
         }
 
         public static short UnpackBuild(int version) {
-            short result;
             // Build numbers above 32767 come back negative because the low 16 bits are read as a
             // short. The bit pattern still matches the one passed to Pack.
-            short build = ((short)(((uint)(version)) & 65535));
-            result = build;
-            return result;
+            return ((short)(((uint)(version)) & 65535));
         }
     }
 }
@@ -1192,36 +1156,31 @@ namespace RendaVio.SBILBridge {
 
         public unsafe void* Header {
             get {
-                void* result = m_formatPtr;
-                return result;
+                return m_formatPtr;
             }
         }
 
         public uint HeaderSize {
             get {
-                uint result = m_formatSize;
-                return result;
+                return m_formatSize;
             }
         }
 
         public unsafe byte* Data {
             get {
-                byte* result = m_dataPtr;
-                return result;
+                return m_dataPtr;
             }
         }
 
         public uint DataSize {
             get {
-                uint result = m_dataSize;
-                return result;
+                return m_dataSize;
             }
         }
 
         public uint Delay {
             get {
-                uint result = m_delay;
-                return result;
+                return m_delay;
             }
         }
 
@@ -1263,11 +1222,9 @@ namespace RendaVio.SBILBridge {
         /// frame someone else now owns. A second call returns null.
         /// </summary>
         internal global::RendaVio.SBILBridge.VideoSampleData ReleaseFrameObject() {
-            global::RendaVio.SBILBridge.VideoSampleData retVal = null;
-            retVal = m_framePtr;
+            global::RendaVio.SBILBridge.VideoSampleData retVal = m_framePtr;
             m_framePtr = null;
-            global::RendaVio.SBILBridge.VideoSampleData result = retVal;
-            return result;
+            return retVal;
         }
 
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
@@ -1314,17 +1271,14 @@ namespace RendaVio.SBILBridge {
         /// it alone, and a second call returns null.
         /// </summary>
         public global::RendaVio.SBILBridge.Error ReleaseErrorObject() {
-            global::RendaVio.SBILBridge.Error retVal = null;
-            retVal = m_errorPtr;
+            global::RendaVio.SBILBridge.Error retVal = m_errorPtr;
             m_errorPtr = null;
-            global::RendaVio.SBILBridge.Error result = retVal;
-            return result;
+            return retVal;
         }
 
         public uint EventId {
             get {
-                uint result = m_eventId;
-                return result;
+                return m_eventId;
             }
         }
 
