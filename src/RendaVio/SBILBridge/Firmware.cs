@@ -19,7 +19,7 @@ namespace RendaVio.SBILBridge
 		/// The firmware is a plain property set. Disposal adds nothing beyond the base.
 		/// </summary>
 		unsafe internal Firmware(ISMPropSet* sbilPropSetPtr)
-			: base((ISMPropSet*)sbilPropSetPtr)
+			: base(sbilPropSetPtr)
 		{
 
 		}

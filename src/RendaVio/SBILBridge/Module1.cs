@@ -43,9 +43,9 @@ namespace RendaVio.SBILBridge
 		/// <summary>
 		/// Reads the enum value at the index from the value info's enum values.
 		/// </summary>
-		internal static int CSMValue_GetNativeAtEnumIndex(CSMValue* valueInfo, int index)
+		internal static int CSMValue_GetNativeAtEnumIndex(CSMValue.SInfo* valueInfo, int index)
 		{
-			return ((CSMValue.SInfo*)valueInfo)->enumValues[index];
+			return valueInfo->enumValues[index];
 		}
 
 		internal static void SBILInitialize(ISMProfileNode* settings, ISBIL** core)

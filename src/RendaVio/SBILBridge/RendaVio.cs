@@ -767,7 +767,7 @@ namespace RendaVio.SBILBridge {
             /// disposal.
             /// </summary>
             private unsafe void DisposeUnmanaged() {
-                global::RendaVio.SBILBridge.Module1.delete(((void*)(m_keysPtr)));
+                global::RendaVio.SBILBridge.Module1.delete(m_keysPtr);
                 m_keysPtr = null;
                 m_keyCount = 0;
             }
@@ -783,20 +783,20 @@ namespace RendaVio.SBILBridge {
                 int newCount = ((int)(m_keyCount));
                 ++newCount;
 
-                global::SBIL.ISBInput.SKeyInfo* newKeysPtr = unchecked((global::SBIL.ISBInput.SKeyInfo*)(global::RendaVio.SBILBridge.Module1.AllocateArray(((uint)((newCount * 8))))));
+                global::SBIL.ISBInput.SKeyInfo* newKeysPtr = (global::SBIL.ISBInput.SKeyInfo*)(global::RendaVio.SBILBridge.Module1.AllocateArray((uint)(newCount * 8)));
 
                 // On the first Add there is nothing to copy or free.
                 if ((m_keysPtr != null)) {
-                    global::RendaVio.SBILBridge.Module1.memcpy(((void*)(newKeysPtr)), ((void*)(m_keysPtr)), ((uint)((m_keyCount * 8))));
-                    global::RendaVio.SBILBridge.Module1.delete(((void*)(m_keysPtr)));
+                    global::RendaVio.SBILBridge.Module1.memcpy(newKeysPtr, m_keysPtr, m_keyCount * 8);
+                    global::RendaVio.SBILBridge.Module1.delete(m_keysPtr);
                 }
 
                 // The old block is already freed at this point, so the new block must be stored
                 // before the count changes.
                 m_keysPtr = newKeysPtr;
                 // The write offset uses the old count, which is the index of the new last slot.
-                newKeysPtr = ((global::SBIL.ISBInput.SKeyInfo*)(((byte*)(newKeysPtr) + ((int)((m_keyCount * 8))))));
-                *((byte*)(newKeysPtr)) = ((byte)(key.Key));
+                newKeysPtr = (global::SBIL.ISBInput.SKeyInfo*)((byte*)newKeysPtr + m_keyCount * 8);
+                *((byte*)(newKeysPtr)) = key.Key;
                 *((int*)(((byte*)(newKeysPtr)) + 4)) = key.Delay;
                 // The count is updated only after the entry is written, so Count never covers an
                 // unwritten slot.
@@ -991,7 +991,7 @@ namespace RendaVio.SBILBridge {
         : global::RendaVio.SBILBridge.Property {
 
         internal unsafe EnumeratedProperty(global::SBIL.ISMPropSet* sbilPropSetPtr, global::RendaVio.SBILBridge.Defs.SBILProperty propId, global::std.PropertyInfoRef* sbilInfoRef, global::std.ValueInfoRef* sbilValueRef)
-            : base(((global::SBIL.ISMPropSet*)(sbilPropSetPtr)), ((global::RendaVio.SBILBridge.Defs.SBILProperty)(propId)), ((global::std.PropertyInfoRef*)(sbilInfoRef)), ((global::std.ValueInfoRef*)(sbilValueRef))) {
+            : base(sbilPropSetPtr, propId, sbilInfoRef, sbilValueRef) {
 
         }
 
@@ -1011,7 +1011,7 @@ namespace RendaVio.SBILBridge {
             get {
                 // The index is passed through as given, and this wrapper checks no bounds against
                 // EnumCount.
-                return global::RendaVio.SBILBridge.Module1.CSMValue_GetNativeAtEnumIndex(((CSMValue*)(m_sbilValueInfoPtr)), index);
+                return global::RendaVio.SBILBridge.Module1.CSMValue_GetNativeAtEnumIndex(m_sbilValueInfoPtr, index);
             }
         }
 
@@ -1060,7 +1060,7 @@ namespace RendaVio.SBILBridge {
         : global::RendaVio.SBILBridge.Property {
 
         internal unsafe RangedProperty(global::SBIL.ISMPropSet* sbilPropSetPtr, global::RendaVio.SBILBridge.Defs.SBILProperty propId, global::std.PropertyInfoRef* sbilInfoRef, global::std.ValueInfoRef* sbilValueRef)
-            : base(((global::SBIL.ISMPropSet*)(sbilPropSetPtr)), ((global::RendaVio.SBILBridge.Defs.SBILProperty)(propId)), ((global::std.PropertyInfoRef*)(sbilInfoRef)), ((global::std.ValueInfoRef*)(sbilValueRef))) {
+            : base(sbilPropSetPtr, propId, sbilInfoRef, sbilValueRef) {
 
         }
 
@@ -1106,10 +1106,10 @@ namespace RendaVio.SBILBridge {
         /// negative.
         /// </summary>
         public static int Pack(byte major, byte minor, short build) {
-            int packed = (((((int)(major)) & 255) << 24) | ((((int)(minor)) & 255) << 16));
+            int packed = (((major & 255) << 24) | ((minor & 255) << 16));
             // The mask keeps a negative build inside the low 16 bits, so it cannot overwrite major
             // and minor.
-            return (packed | (((int)(build)) & 65535));
+            return (packed | (build & 65535));
         }
 
         public static byte UnpackMajor(int version) {
@@ -1208,7 +1208,7 @@ namespace RendaVio.SBILBridge {
         /// hands it out.
         /// </summary>
         internal unsafe VideoSampleEventArgs(global::tagBITMAPINFOHEADER* headerPtr, byte* dataPtr, uint dataSize) {
-            m_framePtr = new global::RendaVio.SBILBridge.VideoSampleData(((tagBITMAPINFOHEADER*)(headerPtr)), ((byte*)(dataPtr)), ((uint)(dataSize)));
+            m_framePtr = new global::RendaVio.SBILBridge.VideoSampleData(headerPtr, dataPtr, dataSize);
         }
 
         private void DisposeManaged() {
@@ -1256,7 +1256,7 @@ namespace RendaVio.SBILBridge {
             m_errorPtr = null;
 
             if ((sbilErrorPtr != null)) {
-                m_errorPtr = new global::RendaVio.SBILBridge.Error(((global::SBIL.ISMError*)(sbilErrorPtr)));
+                m_errorPtr = new global::RendaVio.SBILBridge.Error(sbilErrorPtr);
             }
         }
 
