@@ -606,13 +606,13 @@ namespace RendaVio.SBILBridge {
                _minorNumber = channelNumberMinor;
 
                 if ((_minorNumber < 0)) {
-                    _minorNumber = -1;
+                    _minorNumber = Undefined;
                 }
             }
 
             public ChannelNumber(int channelNumber) {
                _majorNumber = channelNumber;
-               _minorNumber = -1;
+               _minorNumber = Undefined;
             }
 
             public int Major {
@@ -634,8 +634,8 @@ namespace RendaVio.SBILBridge {
                 get {
                     string asString;
 
-                    if ((_minorNumber != -1)) {
-                        asString = string.Format("{0}{1}{2}", _majorNumber, '.', _minorNumber);
+                    if ((_minorNumber != Undefined)) {
+                        asString = string.Format("{0}{1}{2}", _majorNumber, Separator, _minorNumber);
                     } else {
                         asString = string.Format("{0}", _majorNumber);
                     }
@@ -687,12 +687,12 @@ namespace RendaVio.SBILBridge {
             /// These offsets must match the native structure layout.
             /// </summary>
             internal unsafe DigitalProgramInfo(global::SBIL.ISBTunerChannel.tagDigitalProgramInfo* sbilInfo) {
-                _programNumber = *((int*)(sbilInfo));
-                _programNamePtr = global::System.Runtime.InteropServices.Marshal.PtrToStringUni(((global::System.IntPtr)((((byte*)(sbilInfo)) + 4))));
+                _programNumber = sbilInfo->programNumber;
+                _programNamePtr = global::System.Runtime.InteropServices.Marshal.PtrToStringUni((global::System.IntPtr)sbilInfo->programName);
                 // Only bit 0x2 of the flag word is tested for encryption; every other bit is
                 // ignored.
-                _isEncrypted = ((*((int*)(((byte*)(sbilInfo)) + 68)) & 2) != 0);
-                _audioTrackInfoPtr = new global::RendaVio.SBILBridge.TunerChannel.DigitalProgramInfo.AudioTrackInfo((((SBIL.ISBTunerChannel.tagDigitalProgramInfo.tagDigitalAudioTrackInfo*)((((byte*)(sbilInfo)) + 72)))));
+                _isEncrypted = ((sbilInfo->flags & 2) != 0);
+                _audioTrackInfoPtr = new global::RendaVio.SBILBridge.TunerChannel.DigitalProgramInfo.AudioTrackInfo(&sbilInfo->audioTracks);
             }
 
             public class AudioTrackInfo {
@@ -783,11 +783,11 @@ namespace RendaVio.SBILBridge {
                 int newCount = ((int)(m_keyCount));
                 ++newCount;
 
-                global::SBIL.ISBInput.SKeyInfo* newKeysPtr = (global::SBIL.ISBInput.SKeyInfo*)(global::RendaVio.SBILBridge.Module1.AllocateArray((uint)(newCount * 8)));
+                global::SBIL.ISBInput.SKeyInfo* newKeysPtr = (global::SBIL.ISBInput.SKeyInfo*)(global::RendaVio.SBILBridge.Module1.AllocateArray((uint)(newCount * sizeof(global::SBIL.ISBInput.SKeyInfo))));
 
                 // On the first Add there is nothing to copy or free.
                 if ((m_keysPtr != null)) {
-                    global::RendaVio.SBILBridge.Module1.memcpy(newKeysPtr, m_keysPtr, m_keyCount * 8);
+                    global::RendaVio.SBILBridge.Module1.memcpy(newKeysPtr, m_keysPtr, m_keyCount * (uint)sizeof(global::SBIL.ISBInput.SKeyInfo));
                     global::RendaVio.SBILBridge.Module1.delete(m_keysPtr);
                 }
 
@@ -795,9 +795,9 @@ namespace RendaVio.SBILBridge {
                 // before the count changes.
                 m_keysPtr = newKeysPtr;
                 // The write offset uses the old count, which is the index of the new last slot.
-                newKeysPtr = (global::SBIL.ISBInput.SKeyInfo*)((byte*)newKeysPtr + m_keyCount * 8);
-                *((byte*)(newKeysPtr)) = key.Key;
-                *((int*)(((byte*)(newKeysPtr)) + 4)) = key.Delay;
+                newKeysPtr = (global::SBIL.ISBInput.SKeyInfo*)((byte*)newKeysPtr + m_keyCount * sizeof(global::SBIL.ISBInput.SKeyInfo));
+                newKeysPtr->key = key.Key;
+                newKeysPtr->delay = key.Delay;
                 // The count is updated only after the entry is written, so Count never covers an
                 // unwritten slot.
                 m_keyCount = ((uint)(newCount));
@@ -1002,7 +1002,7 @@ namespace RendaVio.SBILBridge {
         public unsafe int EnumCount {
             get {
                 // Reads the enum count as an int at offset 12 of the native value info.
-                return *((int*)(((byte*)(m_sbilValueInfoPtr)) + 12));
+                return m_sbilValueInfoPtr->enumCount;
             }
         }
 
@@ -1071,13 +1071,13 @@ namespace RendaVio.SBILBridge {
         public unsafe int MinRange {
             get {
                 // The minimum and maximum are ints at offsets 4 and 8 of the native value info.
-                return *((int*)(((byte*)(m_sbilValueInfoPtr)) + 4));
+                return m_sbilValueInfoPtr->minimum;
             }
         }
 
         public unsafe int MaxRange {
             get {
-                return *((int*)(((byte*)(m_sbilValueInfoPtr)) + 8));
+                return m_sbilValueInfoPtr->maximum;
             }
         }
 
