@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 namespace NativeLayer
 {
 	/// <summary>
-	/// This is the base class for the SBILEventTranslator and the RenderEventTranslatro.
+	/// This is the base class for the SBILEventTranslator and the RendererEventTranslator.
 	/// </summary>
 	internal abstract class EventTranslator
 	{
@@ -15,7 +15,7 @@ namespace NativeLayer
 
 
 	/// <summary>
-	/// Summary description for SBILEvetTranslator.
+	/// Summary description for QueuedEventTranslator.
 	/// </summary>
 	internal abstract class QueuedEventTranslator : EventTranslator, IDisposable
 	{

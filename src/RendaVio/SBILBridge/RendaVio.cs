@@ -274,7 +274,7 @@ namespace RendaVio.SBILBridge {
         /// </summary>
         protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
 
-            if ((disposing == true)) {
+            if (disposing) {
                 try {
                     this.DisposeManaged();
                 }
@@ -381,7 +381,7 @@ namespace RendaVio.SBILBridge {
 
         protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
 
-            if ((disposing == true)) {
+            if (disposing) {
                 try {
                     this.DisposeManaged();
                 }
@@ -485,7 +485,7 @@ namespace RendaVio.SBILBridge {
         /// </summary>
         protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
 
-            if ((disposing == true)) {
+            if (disposing) {
                 try {
                     this.DisposeManaged();
                 }
@@ -821,7 +821,7 @@ namespace RendaVio.SBILBridge {
 
             protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
 
-                if ((disposing == true)) {
+                if (disposing) {
                     this.DisposeManaged();
                 } else {
                     this.DisposeUnmanaged();
@@ -940,7 +940,7 @@ namespace RendaVio.SBILBridge {
 
         protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
 
-            if ((disposing == true)) {
+            if (disposing) {
                 try {
                     this.DisposeManaged();
                 }
@@ -1017,7 +1017,7 @@ namespace RendaVio.SBILBridge {
 
         protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
 
-            if ((disposing == true)) {
+            if (disposing) {
                 try {
                     this.DisposeManaged();
                 }
@@ -1083,7 +1083,7 @@ namespace RendaVio.SBILBridge {
 
         protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
 
-            if ((disposing == true)) {
+            if (disposing) {
                 try {
                     this.DisposeManaged();
                 }
@@ -1186,7 +1186,7 @@ namespace RendaVio.SBILBridge {
 
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
 
-            if ((disposing == true)) {
+            if (disposing) {
                 this.DisposeManaged();
             }
         }
@@ -1229,7 +1229,7 @@ namespace RendaVio.SBILBridge {
 
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
 
-            if ((disposing == true)) {
+            if (disposing) {
                 this.DisposeManaged();
             }
         }
@@ -1284,7 +1284,7 @@ namespace RendaVio.SBILBridge {
 
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
 
-            if ((disposing == true)) {
+            if (disposing) {
                 this.DisposeManaged();
             }
         }
